@@ -1,0 +1,5 @@
+/// <summary>
+/// Like an Action with four arguments, except that the last one is passed by ref so the callee can
+/// replace it.
+/// </summary>
+delegate void InvokeRef<T1, T2, T3, T4>(T1 arg1, T2 arg2, T3 arg3, ref T4 arg4);
