@@ -60,7 +60,7 @@ namespace galrovex
                     if (o is Paragraph)
                     {
                         ((Paragraph)o).Alignment = Element.ALIGN_JUSTIFIED;
-                        ((Phrase)(Paragraph)o).SetLeading(0, 1);
+                        ((Paragraph)o).SetLeading(0, 1);
                     }
 
                     document.Add(o);
@@ -261,7 +261,7 @@ namespace galrovex
 
                             if (r > 0 || g > 0 || b > 0)
                             {
-                                content.SetRGBColorFill(r, g, b);
+                                content.SetRgbColorFill(r, g, b);
                             }
                         }
                         else
@@ -273,7 +273,7 @@ namespace galrovex
                             
                             if (r > 0 || g > 0 || b > 0)
                             {
-                                content.SetRGBColorFill(r, g, b);
+                                content.SetRgbColorFill(r, g, b);
                             }
 
                             ct.Go();

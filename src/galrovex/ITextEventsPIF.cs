@@ -60,9 +60,9 @@ namespace galrovex
         {
             
             base.OnEndPage(pWriter, pDocument);
-            Font oFontTitreMail = new Font(Font.FontFamily.HELVETICA, 10f, Font.BOLD, BaseColor.BLACK);
-            Font oFontMail = new Font(Font.FontFamily.HELVETICA, 8, Font.NORMAL, BaseColor.BLACK);
-            Font pageNoFont = new Font(Font.FontFamily.HELVETICA, 12f, Font.BOLD, BaseColor.BLACK);
+            Font oFontTitreMail = new Font(Font.HELVETICA, 10f, Font.BOLD, BaseColor.Black);
+            Font oFontMail = new Font(Font.HELVETICA, 8, Font.NORMAL, BaseColor.Black);
+            Font pageNoFont = new Font(Font.HELVETICA, 12f, Font.BOLD, BaseColor.Black);
             // Only "p n/" is drawn now; the total follows through oFooterTemplate, so page 3 of 7
             // shows "p 3/7".
             string sPageN = "p " + pWriter.PageNumber.ToString() + "/";

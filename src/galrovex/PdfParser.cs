@@ -57,6 +57,7 @@ namespace galrovex
             public override void RenderText(TextRenderInfo renderInfo)
             {
                 base.RenderText(renderInfo);
+                locationalResult.Add(new TextChunk(renderInfo.GetText(), tclStrat.CreateLocation(renderInfo, renderInfo.GetBaseline())));
 
                 var start = renderInfo.GetDescentLine().GetStartPoint();
                 var topRight = renderInfo.GetAscentLine().GetEndPoint();
@@ -212,7 +213,7 @@ namespace galrovex
                     PdfStamper stamper = new PdfStamper(reader, outputStream);
                     PdfContentByte pdfContentByte = stamper.GetOverContent(reader.NumberOfPages);
                     var helpBase = BaseFont.CreateFont("Helvetica", BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
-                    pdfContentByte.SetColorFill(BaseColor.BLACK);
+                    pdfContentByte.SetColorFill(BaseColor.Black);
                     pdfContentByte.SetFontAndSize(helpBase, fontSize);
                     pdfContentByte.BeginText();
                     if(position != null)
