@@ -29,6 +29,9 @@ namespace galrovex
                 document = new Document(PageSize.A4);
             }
 
+            // The top margin leaves room for the header logos that ITextEventsPIF draws.
+            document.SetMargins(36, 36, 110, 36);
+
             MemoryStream memStream = new MemoryStream();
 
             PdfWriter writer = PdfWriter.GetInstance(document, memStream);
@@ -213,6 +216,12 @@ namespace galrovex
                             BaseFont baseFont = BaseFont.CreateFont(fonttype, BaseFont.CP1252, false);
 
                             content.SetFontAndSize(baseFont, size);
+
+                            // The colour is set before the entry is drawn, so it is the entry's own.
+                            if (r > 0 || g > 0 || b > 0)
+                            {
+                                content.SetRgbColorFill(r, g, b);
+                            }
                             //Default maxRowLength
                             if (maxRowLength == 0)
                             {
@@ -257,11 +266,6 @@ namespace galrovex
                             else
                             {
                                 content.ShowTextAligned(alignement, value, x, y, 0);
-                            }
-
-                            if (r > 0 || g > 0 || b > 0)
-                            {
-                                content.SetRgbColorFill(r, g, b);
                             }
                         }
                         else
