@@ -183,8 +183,11 @@ namespace galrovex
         /// </summary>
         public static void Flush()
         {
-            // This disposes the one MemoryCache.Default instance that every method here shares.
-            MemoryCache.Default.Dispose();
+            // Removes every entry from the shared MemoryCache.Default, which stays usable.
+            foreach (string key in MemoryCache.Default.Select(item => item.Key).ToList())
+            {
+                MemoryCache.Default.Remove(key);
+            }
         }
     }
 }
