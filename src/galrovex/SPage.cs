@@ -71,13 +71,13 @@ namespace galrovex
             get { return SkinFolder + "img/"; }
         }
 
-        readonly private string _sCultureName;
+        private string _sCultureName;
         public string CultureName
         {
             get { return _sCultureName; }
             set
             {
-                string.IsNullOrEmpty(value);
+                if (!string.IsNullOrEmpty(value)) _sCultureName = value;
             }
         }
 
