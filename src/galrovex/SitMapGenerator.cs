@@ -284,7 +284,7 @@ namespace galrovex
                                     }
                                 }
 
-                                if (new Uri(globalPath).GetLeftPart(UriPartial.Authority) != CfgVar.SITEMAP_ROOT_DOMAIN)
+                                if (new Uri(globalPath).GetLeftPart(UriPartial.Authority).TrimEnd('/') != CfgVar.SITEMAP_ROOT_DOMAIN.TrimEnd('/'))
                                     canAdd = false;
 
                                 if (canAdd && !string.IsNullOrEmpty(globalPath))
