@@ -230,9 +230,10 @@ namespace galrovex
         }
 
         /// <summary>
-        /// Loads each page in parallel, collects same-domain links not excluded by extension or
-        /// pattern, and recurses on the links that were new to GlobalList. Recursion stops once no
-        /// new links turn up or SITEMAP_MAX_VALUE is passed.
+        /// Loads each page in turn, since every page and nested call shares BufferList and NextLink,
+        /// collects same-domain links not excluded by extension or pattern, and recurses on the
+        /// links that were new to GlobalList. Recursion stops once no new links turn up or
+        /// SITEMAP_MAX_VALUE is passed.
         /// </summary>
         public void GetLinks(List<HREFLink> LinkList)
         {
@@ -240,7 +241,7 @@ namespace galrovex
 
             List<string> excludedExtentuions = GenerateStringListFromString(CfgVar.SITEMAP_EXCLUDED_EXTENTIONS);
             List<string> excludedPaterns = GenerateStringListFromString(CfgVar.SITEMAP_EXCLUDED_PATERNS);
-            System.Threading.Tasks.Parallel.ForEach(LinkList, (linkNext) =>
+            foreach (HREFLink linkNext in LinkList)
             {
                 try
                 {
@@ -315,7 +316,7 @@ namespace galrovex
                     Console.WriteLine(ex.Message);
                 }
 
-            });
+            }
         }
 
         public List<HREFLink> MergeWithGlobalList(List<HREFLink> BufferList)
