@@ -54,8 +54,8 @@ namespace iTextSharp.text.pdf.parser
             Letter oLast = pLetters[pLetters.Count - 1];
             float startX = (float)oFirst.StartBaseLine.X, startY = (float)oFirst.StartBaseLine.Y;
             float endX = (float)oLast.EndBaseLine.X, endY = (float)oLast.EndBaseLine.Y;
-            float ascent = (float)pLetters.Max(l => l.GlyphRectangle.Top) - startY;
-            float descent = (float)pLetters.Min(l => l.GlyphRectangle.Bottom) - startY;
+            float ascent = (float)pLetters.Max(l => l.BoundingBox.Top) - startY;
+            float descent = (float)pLetters.Min(l => l.BoundingBox.Bottom) - startY;
 
             Letter oSpace = pLetters.FirstOrDefault(l => l.Value == " ");
             float spaceWidth = oSpace != null ? (float)oSpace.Width : (float)oFirst.PointSize / 4;
