@@ -7,6 +7,11 @@ namespace galrovex.Tests
 {
     public class KernelTests
     {
+        public KernelTests()
+        {
+            TestSettings.UseAppConfig();
+        }
+
         [Fact]
         public void SettingsAreReadFromAppSettingsThroughTheTypedReaders()
         {

@@ -1,3 +1,4 @@
+using System;
 using System.Configuration;
 using System.Reflection;
 using Xunit;
@@ -12,9 +13,24 @@ namespace galrovex.Tests
     /// </summary>
     internal static class TestSettings
     {
+        private static readonly FieldInfo ConfigSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+
+        /// <summary>
+        /// System.Web, once used, puts its own config system in place, which does not read the test
+        /// assembly's App.config; this puts the client one back.
+        /// </summary>
+        public static void UseAppConfig()
+        {
+            if (ConfigSystem.GetValue(null).GetType().Name != "ClientConfigurationSystem")
+            {
+                ConfigSystem.SetValue(null, Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
+            }
+        }
+
         public static void Set(string key, string value)
         {
-            object configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            UseAppConfig();
+            object configSystem = ConfigSystem.GetValue(null);
             Configuration configuration = (Configuration)configSystem.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(configSystem);
             configuration.AppSettings.Settings.Remove(key);
             if (value != null) configuration.AppSettings.Settings.Add(key, value);
