@@ -59,6 +59,7 @@ namespace galrovex.Tests
 
             Assert.Contains("You sent: name = Ada, news = 1", posted.Text);
             Assert.Contains("value=\"Ada\"", posted.Text);
+            Assert.Contains("You sent: name = , news = 0", PostBack("Default.aspx", page, "Send=Send").Text);
         }
 
         [Fact]
