@@ -92,8 +92,9 @@ namespace iTextSharp.text.html.simpleparser
                 case "h4":
                 case "h5":
                 case "h6":
+                case "li":
                     EndParagraph();
-                    _oCurrent = FactoryProperties.CreateParagraph(_oChain);
+                    _oCurrent = sTag == "li" ? FactoryProperties.CreateListItem(_oChain) : FactoryProperties.CreateParagraph(_oChain);
                     WalkChildren(pNode);
                     EndParagraph();
                     break;
@@ -111,12 +112,6 @@ namespace iTextSharp.text.html.simpleparser
                     EndParagraph();
                     _oLists.Pop();
                     Emit(oList);
-                    break;
-                case "li":
-                    EndParagraph();
-                    _oCurrent = FactoryProperties.CreateListItem(_oChain);
-                    WalkChildren(pNode);
-                    EndParagraph();
                     break;
                 default:
                     WalkChildren(pNode);
