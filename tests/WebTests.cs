@@ -15,9 +15,9 @@ namespace galrovex.Tests
     /// </summary>
     public class WebTests
     {
-        private static SiteResponse Get(string page, string query = "", string cookie = null)
+        private static SiteResponse Get(string page, string query = "", string cookie = null, string form = null)
         {
-            SiteResponse response = SiteHost.Instance.Request(page, query, null, cookie);
+            SiteResponse response = SiteHost.Instance.Request(page, query, form, cookie);
             TestSettings.UseAppConfig();
             return response;
         }
@@ -30,9 +30,7 @@ namespace galrovex.Tests
             string form = string.Join("&", Regex.Matches(before.Text, "<input type=\"hidden\" name=\"(__[A-Z]+)\" id=\"[^\"]*\" value=\"([^\"]*)\"")
                 .Cast<Match>().Select(m => m.Groups[1].Value + "=" + HttpUtility.UrlEncode(HttpUtility.HtmlDecode(m.Groups[2].Value)))
                 .Concat(fields.Select(f => HttpUtility.UrlEncode(f.Substring(0, f.IndexOf('='))) + "=" + HttpUtility.UrlEncode(f.Substring(f.IndexOf('=') + 1)))));
-            SiteResponse response = SiteHost.Instance.Request(page, "", form);
-            TestSettings.UseAppConfig();
-            return response;
+            return Get(page, "", null, form);
         }
 
         private static string Line(SiteResponse response, string name)
