@@ -59,7 +59,7 @@ namespace galrovex.Tests
             var pages = new List<string>
             {
                 "<h1>Sheet &amp; notes</h1><p>Body <b>text</b></p><ul><li>First</li><li>Second</li></ul>",
-                "<h2>Second</h2><p>More</p>"
+                "<h2>Second</h2><p>More</p><table><tr><td>Measure</td><td>Value</td></tr><tr><td>Weight</td><td>12 kg</td></tr></table>"
             };
 
             string file = DocumentPDF.Create(pages, _dir, "sheet.pdf");
@@ -72,6 +72,10 @@ namespace galrovex.Tests
                 Assert.Contains("Sheet & notes", first.Text);
                 Assert.Contains("p 1/2", first.Text);
                 Assert.Contains("p 2/2", pdf.GetPage(2).Text);
+                // A table keeps its cells side by side.
+                Word measure = Find(pdf.GetPage(2), "Measure"), cell = Find(pdf.GetPage(2), "Value");
+                Assert.Equal(measure.Letters[0].StartBaseLine.Y, cell.Letters[0].StartBaseLine.Y, 0);
+                Assert.True(cell.BoundingBox.Left > measure.BoundingBox.Right + 100);
                 Assert.Equal(595, Math.Round(first.Width));
 
                 Word heading = Find(first, "Sheet");
