@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using iTextSharp.text;
+using iTextSharp.text.html.simpleparser;
 using iTextSharp.text.pdf;
 using UglyToad.PdfPig.Content;
 using Xunit;
@@ -89,9 +90,15 @@ namespace galrovex.Tests
                 Assert.True(first.GetImages().Min(i => i.Bounds.Bottom) > heading.BoundingBox.Top);
             }
 
-            using (PigDocument wide = PigDocument.Open(DocumentPDF.Create(pages, _dir, "wide.pdf", null, true)))
+            // A given StyleSheet takes the place of the default styles.
+            var styles = new StyleSheet();
+            styles.LoadTagStyle("p", "size", "15pt");
+            styles.LoadTagStyle("p", "color", "#0000ff");
+            using (PigDocument wide = PigDocument.Open(DocumentPDF.Create(pages, _dir, "wide.pdf", styles, true)))
             {
                 Assert.Equal(842, Math.Round(wide.GetPage(1).Width));
+                Assert.Equal(15, Find(wide.GetPage(1), "Body").Letters[0].PointSize, 1);
+                Assert.Equal(new double[] { 0, 0, 1 }, Rgb(Find(wide.GetPage(1), "Body")));
             }
         }
 

@@ -56,7 +56,7 @@ namespace galrovex
 
             foreach (String page in pages)
             {
-                var objects = XMLWorkerHelper.ParseToElementList(page, css);
+                var objects = styles != null ? HTMLWorker.ParseToList(new StringReader(page), styles) : XMLWorkerHelper.ParseToElementList(page, css);
                 
                 foreach (var o in objects)
                 {
