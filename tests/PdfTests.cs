@@ -147,11 +147,14 @@ namespace galrovex.Tests
                 Assert.Equal(150, Find(page, "lines").Letters[0].StartBaseLine.Y, 0);
                 Assert.Equal(300, CenterX(Find(page, "lines")), 0);
                 Assert.Contains("Times", Find(page, "lines").Letters[0].FontName);
+                // An entry without a colour is black, not the colour of the one before it.
+                Assert.Equal(new double[] { 0, 0, 0 }, Rgb(Find(page, "lines")));
             }
 
             var column = new List<object>
             {
-                new { value = "Column text that wraps inside a box three hundred points wide", x = 100, y = 400, fontSize = 12, green = 128, alignementPosition = 0 }
+                new { value = "Column text that wraps inside a box three hundred points wide", x = 100, y = 400, fontSize = 12, green = 128, alignementPosition = 0 },
+                new { value = "Plain", x = 100, y = 200, fontSize = 12 }
             };
             using (PigDocument pdf = PigDocument.Open(DocumentPDF.RewritePdf(Template(), _dir, "column.pdf", column, true)))
             {
@@ -161,6 +164,7 @@ namespace galrovex.Tests
                 Assert.All(words, w => Assert.InRange(w.BoundingBox.Top, 250, 400));
                 Assert.True(words.Last().BoundingBox.Top < words.First().BoundingBox.Bottom);
                 Assert.Equal(new[] { 0, 0.5, 0 }, Rgb(words[0]));
+                Assert.Equal(new double[] { 0, 0, 0 }, Rgb(Find(pdf.GetPage(1), "Plain")));
             }
         }
 

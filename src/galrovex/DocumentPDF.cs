@@ -217,11 +217,8 @@ namespace galrovex
 
                             content.SetFontAndSize(baseFont, size);
 
-                            // The colour is set before the entry is drawn, so it is the entry's own.
-                            if (r > 0 || g > 0 || b > 0)
-                            {
-                                content.SetRgbColorFill(r, g, b);
-                            }
+                            // Each entry is drawn in its own colour, black when it gives none.
+                            content.SetRgbColorFill(r, g, b);
                             //Default maxRowLength
                             if (maxRowLength == 0)
                             {
@@ -274,11 +271,8 @@ namespace galrovex
                             // height, with a leading of 20. Text that does not fit in this box is
                             // not drawn.
                             ct.SetSimpleColumn(new Phrase(new Chunk(value, FontFactory.GetFont(fonttype, size, Font.NORMAL))), x + 300, y, x, y - 150, 20, alignement);
-                            
-                            if (r > 0 || g > 0 || b > 0)
-                            {
-                                content.SetRgbColorFill(r, g, b);
-                            }
+
+                            content.SetRgbColorFill(r, g, b);
 
                             ct.Go();
                         }
