@@ -196,7 +196,7 @@ namespace galrovex.Tests
                 Page page = pdf.GetPage(2);
                 IPdfImage image = page.GetImages().Single();
                 Assert.Equal(70, image.Bounds.Width, 0);
-                Assert.Equal((sign.Rect.Left + sign.Rect.Right) / 2, image.Bounds.Left, 0);
+                Assert.Equal((sign.Rect.Left + sign.Rect.Right) / 2, (image.Bounds.Left + image.Bounds.Right) / 2, 0);
                 Assert.Equal(sign.Rect.Bottom - 35, image.Bounds.Bottom, 0);
                 Word stamped = Find(page, "18/12/2026");
                 Assert.Equal((date.Rect.Left + date.Rect.Right) / 2, CenterX(stamped), 0);

@@ -177,10 +177,10 @@ namespace galrovex
                         byte[] bytes1 = Convert.FromBase64String(Base64Image.Split(',')[1]);
                         iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(imageStream);
                         // The image is fixed at 70x70 points. It is centred horizontally on the
-                        // placeholder and vertically on its bottom edge: the x centre is Right
-                        // minus half the width.
+                        // placeholder and vertically on its bottom edge: the placeholder's x
+                        // centre is Right minus half its width.
                         image.ScaleAbsolute(70, 70);
-                        image.SetAbsolutePosition(position.Rect.Right - position.Rect.Width / 2, position.Rect.Bottom - (image.ScaledHeight / 2));
+                        image.SetAbsolutePosition(position.Rect.Right - position.Rect.Width / 2 - (image.ScaledWidth / 2), position.Rect.Bottom - (image.ScaledHeight / 2));
                         pdfContentByte.AddImage(image);
                         stamper.Close();
 
