@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Web;
 using UglyToad.PdfPig.Content;
+using UglyToad.PdfPig.Graphics.Operations;
 using Xunit;
 using PigDocument = UglyToad.PdfPig.PdfDocument;
 
@@ -202,6 +203,8 @@ namespace galrovex.Tests
                     Assert.Equal(0.5, item.Letters[0].Color.ToRGBValues().g, 1);
                     Assert.Equal(0, item.Letters[0].Color.ToRGBValues().r, 1);
                     Assert.Equal(400, page.GetImages().Single().Bounds.Left, 0);
+                    // The logo is drawn after the template page, so it shows on top of it.
+                    Assert.Equal(new[] { "Xf1", "img0" }, page.Operations.OfType<InvokeNamedXObject>().Select(o => o.Name.Data));
                 }
 
                 Assert.Contains("Une erreur est survenue lors du téléchargement du document", Get("Export.aspx", "missing=1&dir=" + dir).Text);

@@ -69,9 +69,9 @@ namespace galrovex
 
             PdfContentByte cb = pdfWrite.DirectContent;
             PdfImportedPage page = pdfWrite.GetImportedPage(reader, 1);
-            // The template page is drawn at the origin first, so the text and logo that follow
-            // appear on top of it.
-            cb.AddTemplate(page, 0, 0);
+            // The template page is drawn at the origin under the page's content, so the text and
+            // logo that follow appear on top of it.
+            pdfWrite.DirectContentUnder.AddTemplate(page, 0, 0);
             BaseFont helv = BaseFont.CreateFont(BaseFont.HELVETICA,
                                        BaseFont.CP1252, false);
             cb.SetFontAndSize(helv, 10); 
