@@ -29,7 +29,9 @@ namespace galrovex
                 document = new Document(PageSize.A4);
             }
 
-            // The top margin leaves room for the header logos that ITextEventsPIF draws.
+            // ITextEventsPIF's header row starts 30pt below the page top and the text 110pt below
+            // it, so a logo up to 80pt tall once scaled to its cell's width stays clear of the
+            // text; a taller one, such as a square logo, covers the first line.
             document.SetMargins(36, 36, 110, 36);
 
             MemoryStream memStream = new MemoryStream();
