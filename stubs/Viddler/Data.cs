@@ -10,8 +10,6 @@ namespace Viddler.Data
         public string Title { get; internal set; }
         public string ThumbnailUrl { get; internal set; }
 
-        internal string Tags;
-        internal string Description;
         internal bool IsPublic;
     }
 

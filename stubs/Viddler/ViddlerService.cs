@@ -1,7 +1,7 @@
 /*
- * Stand-in for the Viddler .NET client and the Viddler video service, which no registry serves
- * and which can't be reached from here. It does the service's work in process: one store of
- * sessions and videos for the whole process, shared by every ViddlerService. Each call raises
+ * Stand-in for the remote Viddler video service and its .NET client. It does the service's work
+ * in process: one store of sessions and videos for the whole process, shared by every
+ * ViddlerService. Each call raises
  * BeginRequest and EndRequest naming its contract type; a failure raises Error and, except for
  * Users.Auth, is thrown to the caller.
  */
@@ -32,9 +32,9 @@ namespace Viddler
     {
         private const int UploadChunkSize = 16 * 1024;
 
-        private static readonly object StoreLock = new object();
-        private static readonly Dictionary<string, string> OpenSessions = new Dictionary<string, string>();
-        private static readonly Dictionary<string, Video> StoredVideos = new Dictionary<string, Video>();
+        private static readonly object _oStoreLock = new object();
+        private static readonly Dictionary<string, string> _oOpenSessions = new Dictionary<string, string>();
+        private static readonly Dictionary<string, Video> _oStoredVideos = new Dictionary<string, Video>();
 
         public ViddlerService()
         {
@@ -62,9 +62,9 @@ namespace Viddler
 
         private static bool IsOpen(string pSessionId)
         {
-            lock (StoreLock)
+            lock (_oStoreLock)
             {
-                return !string.IsNullOrEmpty(pSessionId) && OpenSessions.ContainsKey(pSessionId);
+                return !string.IsNullOrEmpty(pSessionId) && _oOpenSessions.ContainsKey(pSessionId);
             }
         }
 
@@ -76,12 +76,12 @@ namespace Viddler
 
         private static Video FindVideo(string pVideoId)
         {
-            lock (StoreLock)
+            lock (_oStoreLock)
             {
-                Video video;
-                if (pVideoId == null || !StoredVideos.TryGetValue(pVideoId, out video))
+                Video oVideo;
+                if (pVideoId == null || !_oStoredVideos.TryGetValue(pVideoId, out oVideo))
                     throw new KeyNotFoundException("Video not found: " + pVideoId);
-                return video;
+                return oVideo;
             }
         }
 
@@ -136,9 +136,9 @@ namespace Viddler
                     if (string.IsNullOrEmpty(pUserName) || string.IsNullOrEmpty(pPassword))
                         throw new UnauthorizedAccessException("Invalid user name or password.");
                     string sSessionId = Guid.NewGuid().ToString("N");
-                    lock (StoreLock)
+                    lock (_oStoreLock)
                     {
-                        OpenSessions[sSessionId] = pUserName;
+                        _oOpenSessions[sSessionId] = pUserName;
                     }
                     _oService.SessionId = sSessionId;
                     return sSessionId;
@@ -167,36 +167,34 @@ namespace Viddler
                     RequireSession(_oService.SessionId);
                     using (FileStream oFile = File.OpenRead(pFileName))
                     {
-                        byte[] buffer = new byte[UploadChunkSize];
-                        long sent = 0;
-                        int read;
-                        while ((read = oFile.Read(buffer, 0, buffer.Length)) > 0)
+                        byte[] oBuffer = new byte[UploadChunkSize];
+                        long nSent = 0;
+                        int nRead;
+                        while ((nRead = oFile.Read(oBuffer, 0, oBuffer.Length)) > 0)
                         {
-                            sent += read;
+                            nSent += nRead;
                             _oService.Uploading?.Invoke(_oService, new ViddlerRequestUploadEventArgs
                             {
                                 ContractType = "viddler.videos.upload",
-                                BytesSent = sent,
+                                BytesSent = nSent,
                                 TotalBytes = oFile.Length
                             });
                         }
                     }
 
                     string sId = Guid.NewGuid().ToString("N").Substring(0, 8);
-                    Video video = new Video
+                    Video oVideo = new Video
                     {
                         Id = sId,
                         Title = pTitle,
-                        Tags = pTags,
-                        Description = pDescription,
                         IsPublic = pMakePublic,
                         ThumbnailUrl = _oService.BaseUrl + "thumbnail_2_" + sId + ".jpg"
                     };
-                    lock (StoreLock)
+                    lock (_oStoreLock)
                     {
-                        StoredVideos[sId] = video;
+                        _oStoredVideos[sId] = oVideo;
                     }
-                    return video;
+                    return oVideo;
                 });
             }
 
@@ -212,10 +210,10 @@ namespace Viddler
             {
                 return _oService.Call("viddler.videos.getEmbedCode", () =>
                 {
-                    Video video = FindVideo(pVideoId);
-                    if (!video.IsPublic)
+                    Video oVideo = FindVideo(pVideoId);
+                    if (!oVideo.IsPublic)
                         throw new UnauthorizedAccessException("Video " + pVideoId + " is private.");
-                    return new VideoEmbedCode { Code = _oService.EmbedCode(video) };
+                    return new VideoEmbedCode { Code = _oService.EmbedCode(oVideo) };
                 });
             }
 
