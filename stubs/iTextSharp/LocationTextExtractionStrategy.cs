@@ -1,11 +1,9 @@
 /*
  * Stand-in for iTextSharp 5's location-aware text extraction strategy (iTextSharp.text.pdf.parser),
- * which the served iTextSharp.LGPLv2.Core lacks. Text runs are kept with their baseline and put
- * back into reading order: line by line from the top, left to right within a line.
+ * which the served iTextSharp.LGPLv2.Core lacks. A text run's location orders it in reading order:
+ * line by line from the top, left to right within a line.
  */
 using System;
-using System.Collections.Generic;
-using System.Text;
 
 namespace iTextSharp.text.pdf.parser
 {
@@ -15,7 +13,6 @@ namespace iTextSharp.text.pdf.parser
     public interface ITextChunkLocation : IComparable<ITextChunkLocation>
     {
         Vector StartLocation { get; }
-        Vector EndLocation { get; }
 
         bool SameLine(ITextChunkLocation other);
 
@@ -45,22 +42,21 @@ namespace iTextSharp.text.pdf.parser
 
     internal class TextChunkLocationDefaultImp : ITextChunkLocation
     {
-        private readonly float _spaceWidth;
+        private readonly float _nSpaceWidth;
         // Direction of the baseline as an angle, the baseline's distance from the origin across
         // that direction, and where the run starts and ends along it.
-        private readonly int _direction;
-        private readonly int _across;
-        private readonly float _alongStart;
-        private readonly float _alongEnd;
+        private readonly int _nDirection;
+        private readonly int _nAcross;
+        private readonly float _nAlongStart;
+        private readonly float _nAlongEnd;
 
-        public TextChunkLocationDefaultImp(Vector start, Vector end, float spaceWidth)
+        public TextChunkLocationDefaultImp(Vector pStart, Vector pEnd, float pSpaceWidth)
         {
-            StartLocation = start;
-            EndLocation = end;
-            _spaceWidth = spaceWidth;
+            StartLocation = pStart;
+            _nSpaceWidth = pSpaceWidth;
 
-            float dx = end[Vector.I1] - start[Vector.I1];
-            float dy = end[Vector.I2] - start[Vector.I2];
+            float dx = pEnd[Vector.I1] - pStart[Vector.I1];
+            float dy = pEnd[Vector.I2] - pStart[Vector.I2];
             float length = (float)Math.Sqrt(dx * dx + dy * dy);
             if (length == 0)
             {
@@ -71,69 +67,42 @@ namespace iTextSharp.text.pdf.parser
             dx /= length;
             dy /= length;
 
-            _direction = (int)Math.Round(Math.Atan2(dy, dx) * 1000);
-            _across = (int)Math.Round(start[Vector.I1] * dy - start[Vector.I2] * dx);
-            _alongStart = start[Vector.I1] * dx + start[Vector.I2] * dy;
-            _alongEnd = end[Vector.I1] * dx + end[Vector.I2] * dy;
+            _nDirection = (int)Math.Round(Math.Atan2(dy, dx) * 1000);
+            _nAcross = (int)Math.Round(pStart[Vector.I1] * dy - pStart[Vector.I2] * dx);
+            _nAlongStart = pStart[Vector.I1] * dx + pStart[Vector.I2] * dy;
+            _nAlongEnd = pEnd[Vector.I1] * dx + pEnd[Vector.I2] * dy;
         }
 
         public Vector StartLocation { get; private set; }
-        public Vector EndLocation { get; private set; }
 
         public bool SameLine(ITextChunkLocation other)
         {
             TextChunkLocationDefaultImp oOther = (TextChunkLocationDefaultImp)other;
-            return _direction == oOther._direction && _across == oOther._across;
+            return _nDirection == oOther._nDirection && _nAcross == oOther._nAcross;
         }
 
         public bool IsAtWordBoundary(ITextChunkLocation previous)
         {
-            float gap = _alongStart - ((TextChunkLocationDefaultImp)previous)._alongEnd;
-            return gap < -_spaceWidth || gap > _spaceWidth / 2;
+            float gap = _nAlongStart - ((TextChunkLocationDefaultImp)previous)._nAlongEnd;
+            return gap < -_nSpaceWidth || gap > _nSpaceWidth / 2;
         }
 
         public int CompareTo(ITextChunkLocation other)
         {
             TextChunkLocationDefaultImp oOther = (TextChunkLocationDefaultImp)other;
-            if (_direction != oOther._direction) return _direction.CompareTo(oOther._direction);
-            if (_across != oOther._across) return _across.CompareTo(oOther._across);
-            return _alongStart.CompareTo(oOther._alongStart);
+            if (_nDirection != oOther._nDirection) return _nDirection.CompareTo(oOther._nDirection);
+            if (_nAcross != oOther._nAcross) return _nAcross.CompareTo(oOther._nAcross);
+            return _nAlongStart.CompareTo(oOther._nAlongStart);
         }
     }
 
+    /// <summary>
+    /// A strategy that keeps the text runs itself derives from this; the base keeps none.
+    /// </summary>
     public class LocationTextExtractionStrategy : ITextExtractionStrategy
     {
-        private readonly List<TextChunk> _oChunks = new List<TextChunk>();
-        private readonly ITextChunkLocationStrategy _oLocationStrategy = new TextChunkLocationStrategyDefaultImp();
-
         public virtual void RenderText(TextRenderInfo renderInfo)
         {
-            _oChunks.Add(new TextChunk(renderInfo.GetText(), _oLocationStrategy.CreateLocation(renderInfo, renderInfo.GetBaseline())));
-        }
-
-        /// <summary>
-        /// The page's text in reading order, a line of text per line of the page.
-        /// </summary>
-        public virtual string GetResultantText()
-        {
-            List<TextChunk> oSorted = new List<TextChunk>(_oChunks);
-            oSorted.Sort();
-
-            StringBuilder sb = new StringBuilder();
-            TextChunk oLast = null;
-            foreach (TextChunk oChunk in oSorted)
-            {
-                if (oLast != null)
-                {
-                    if (!oChunk.SameLine(oLast))
-                        sb.Append('\n');
-                    else if (IsChunkAtWordBoundary(oChunk, oLast) && !oChunk.Text.StartsWith(" ") && !oLast.Text.EndsWith(" "))
-                        sb.Append(' ');
-                }
-                sb.Append(oChunk.Text);
-                oLast = oChunk;
-            }
-            return sb.ToString();
         }
 
         protected bool IsChunkAtWordBoundary(TextChunk chunk, TextChunk previousChunk)

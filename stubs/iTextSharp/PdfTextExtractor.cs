@@ -14,34 +14,29 @@ namespace iTextSharp.text.pdf.parser
     public interface ITextExtractionStrategy
     {
         void RenderText(TextRenderInfo renderInfo);
-
-        string GetResultantText();
     }
 
     public static class PdfTextExtractor
     {
         /// <summary>
-        /// Sends every text run of the page (numbered from 1) to the strategy and returns the
-        /// strategy's text.
+        /// Sends every text run of the page (numbered from 1) to the strategy.
         /// </summary>
-        public static string GetTextFromPage(PdfReader reader, int pageNumber, ITextExtractionStrategy strategy)
+        public static void GetTextFromPage(PdfReader reader, int pageNumber, ITextExtractionStrategy strategy)
         {
             RandomAccessFileOrArray oFile = reader.SafeFile;
             oFile.ReOpen();
-            byte[] content = new byte[oFile.Length];
+            byte[] oContent = new byte[oFile.Length];
             oFile.Seek(0);
-            oFile.ReadFully(content);
+            oFile.ReadFully(oContent);
             oFile.Close();
 
-            using (PigDocument oDocument = PigDocument.Open(content))
+            using (PigDocument oDocument = PigDocument.Open(oContent))
             {
                 foreach (IGrouping<int, Letter> oRun in oDocument.GetPage(pageNumber).Letters.GroupBy(l => l.TextSequence))
                 {
                     strategy.RenderText(CreateRenderInfo(oRun.ToList()));
                 }
             }
-
-            return strategy.GetResultantText();
         }
 
         /// <summary>
@@ -52,19 +47,19 @@ namespace iTextSharp.text.pdf.parser
         {
             Letter oFirst = pLetters[0];
             Letter oLast = pLetters[pLetters.Count - 1];
-            float startX = (float)oFirst.StartBaseLine.X, startY = (float)oFirst.StartBaseLine.Y;
-            float endX = (float)oLast.EndBaseLine.X, endY = (float)oLast.EndBaseLine.Y;
-            float ascent = (float)pLetters.Max(l => l.BoundingBox.Top) - startY;
-            float descent = (float)pLetters.Min(l => l.BoundingBox.Bottom) - startY;
+            float nStartX = (float)oFirst.StartBaseLine.X, nStartY = (float)oFirst.StartBaseLine.Y;
+            float nEndX = (float)oLast.EndBaseLine.X, nEndY = (float)oLast.EndBaseLine.Y;
+            float nAscent = (float)pLetters.Max(l => l.BoundingBox.Top) - nStartY;
+            float nDescent = (float)pLetters.Min(l => l.BoundingBox.Bottom) - nStartY;
 
             Letter oSpace = pLetters.FirstOrDefault(l => l.Value == " ");
-            float spaceWidth = oSpace != null ? (float)oSpace.Width : (float)oFirst.PointSize / 4;
+            float nSpaceWidth = oSpace != null ? (float)oSpace.Width : (float)oFirst.PointSize / 4;
 
             return new TextRenderInfo(string.Concat(pLetters.Select(l => l.Value)),
-                new LineSegment(new Vector(startX, startY, 1), new Vector(endX, endY, 1)),
-                new LineSegment(new Vector(startX, startY + ascent, 1), new Vector(endX, endY + ascent, 1)),
-                new LineSegment(new Vector(startX, startY + descent, 1), new Vector(endX, endY + descent, 1)),
-                spaceWidth);
+                new LineSegment(new Vector(nStartX, nStartY, 1), new Vector(nEndX, nEndY, 1)),
+                new LineSegment(new Vector(nStartX, nStartY + nAscent, 1), new Vector(nEndX, nEndY + nAscent, 1)),
+                new LineSegment(new Vector(nStartX, nStartY + nDescent, 1), new Vector(nEndX, nEndY + nDescent, 1)),
+                nSpaceWidth);
         }
     }
 
@@ -121,18 +116,17 @@ namespace iTextSharp.text.pdf.parser
     {
         public const int I1 = 0;
         public const int I2 = 1;
-        public const int I3 = 2;
 
-        private readonly float[] _values;
+        private readonly float[] _oValues;
 
         public Vector(float x, float y, float z)
         {
-            _values = new[] { x, y, z };
+            _oValues = new[] { x, y, z };
         }
 
         public float this[int index]
         {
-            get { return _values[index]; }
+            get { return _oValues[index]; }
         }
     }
 }

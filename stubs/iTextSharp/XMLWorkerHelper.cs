@@ -20,16 +20,16 @@ namespace iTextSharp.tool.xml
         public static List<IElement> ParseToElementList(string html, string css)
         {
             StyleSheet oStyles = new StyleSheet();
-            foreach (Match oRule in Regex.Matches(css ?? "", @"([^{}]+)\{([^{}]*)\}"))
+            foreach (Match oRule in Regex.Matches(css, @"([^{}]+)\{([^{}]*)\}"))
             {
                 foreach (string sSelector in oRule.Groups[1].Value.Split(','))
                 {
                     foreach (string sDeclaration in oRule.Groups[2].Value.Split(';'))
                     {
-                        int colon = sDeclaration.IndexOf(':');
-                        if (colon > 0)
+                        int nColon = sDeclaration.IndexOf(':');
+                        if (nColon > 0)
                         {
-                            oStyles.LoadTagStyle(sSelector.Trim().ToLowerInvariant(), sDeclaration.Substring(0, colon).Trim(), sDeclaration.Substring(colon + 1).Trim());
+                            oStyles.LoadTagStyle(sSelector.Trim().ToLowerInvariant(), sDeclaration.Substring(0, nColon).Trim(), sDeclaration.Substring(nColon + 1).Trim());
                         }
                     }
                 }
