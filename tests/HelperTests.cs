@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
 using kernel;
 using Xunit;
 
@@ -75,49 +72,27 @@ namespace galrovex.Tests
         /// A JSON endpoint on 127.0.0.1: /echo answers the posted body or a fixed item with 200,
         /// anything else 404; it records each request's Authorization header.
         /// </summary>
-        private static HttpListener StartJsonServer(List<string> authorizations, out string baseUrl)
+        private static TestServer StartJsonServer(List<string> authorizations)
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            baseUrl = "http://127.0.0.1:" + port + "/";
-
-            var listener = new HttpListener();
-            listener.Prefixes.Add(baseUrl);
-            listener.Start();
-            new Thread(() =>
+            return new TestServer("application/json", context =>
             {
-                while (listener.IsListening)
-                {
-                    try
-                    {
-                        HttpListenerContext context = listener.GetContext();
-                        authorizations.Add(context.Request.Headers["Authorization"]);
-                        string body = new StreamReader(context.Request.InputStream).ReadToEnd();
-                        if (context.Request.Url.AbsolutePath != "/echo")
-                            context.Response.StatusCode = 404;
-                        else if (body.Length == 0)
-                            body = "{\"Name\":\"fixed\",\"Count\":7}";
-                        byte[] bytes = Encoding.UTF8.GetBytes(body);
-                        context.Response.ContentType = "application/json";
-                        context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        context.Response.Close();
-                    }
-                    catch (Exception) { }
-                }
-            }) { IsBackground = true }.Start();
-            return listener;
+                authorizations.Add(context.Request.Headers["Authorization"]);
+                string body = new StreamReader(context.Request.InputStream).ReadToEnd();
+                if (context.Request.Url.AbsolutePath != "/echo")
+                    context.Response.StatusCode = 404;
+                else if (body.Length == 0)
+                    body = "{\"Name\":\"fixed\",\"Count\":7}";
+                return body;
+            });
         }
 
         [Fact]
         public void HttpClientToolsSendsTheTokenAndReadsJsonOnlyOn200()
         {
             var authorizations = new List<string>();
-            string baseUrl;
-            HttpListener listener = StartJsonServer(authorizations, out baseUrl);
-            try
+            using (TestServer server = StartJsonServer(authorizations))
             {
+                string baseUrl = server.Root + "/";
                 var got = HttpClientTools.HttpClientGet<Item>("secret-token", baseUrl + "echo");
                 Assert.Equal(HttpStatusCode.OK, got.status);
                 Assert.Equal("fixed", got.json.Name);
@@ -133,10 +108,6 @@ namespace galrovex.Tests
                 Assert.Null(missing.json);
 
                 Assert.Equal(new[] { "Bearer secret-token", "Bearer other-token", "Bearer secret-token" }, authorizations);
-            }
-            finally
-            {
-                listener.Stop();
             }
         }
 

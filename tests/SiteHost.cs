@@ -45,6 +45,8 @@ namespace galrovex.Tests
             string top = tests;
             while (!File.Exists(Path.Combine(top, "galrovex.sln"))) top = Path.GetDirectoryName(top.TrimEnd('/'));
             string site = Path.Combine(Path.GetTempPath(), "galrovex-site-" + Guid.NewGuid().ToString("N"));
+            // The site is removed when the tests end.
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) => Directory.Delete(site, true);
 
             Copy(Path.Combine(top, "example"), site);
             foreach (string name in new[] { "run", "nginx.conf", "package.json", "package-lock.json" }) File.Delete(Path.Combine(site, name));

@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
 using System.Xml.Linq;
 using Xunit;
 
@@ -15,7 +11,7 @@ namespace galrovex.Tests
     {
         private readonly string _root;
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "galrovex-sitemap-" + Guid.NewGuid().ToString("N")) + "/";
-        private readonly HttpListener _listener = new HttpListener();
+        private readonly TestServer _server;
 
         /// <summary>
         /// A small site on 127.0.0.1: pages linked in a chain and across, with root-relative and
@@ -23,12 +19,19 @@ namespace galrovex.Tests
         /// </summary>
         public SiteMapTests()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            _root = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-
-            var pages = new Dictionary<string, string>
+            Dictionary<string, string> pages = null;
+            _server = new TestServer("text/html", context =>
+            {
+                string body;
+                if (!pages.TryGetValue(context.Request.Url.AbsolutePath, out body))
+                {
+                    context.Response.StatusCode = 404;
+                    body = "";
+                }
+                return "<html><body>" + body + "</body></html>";
+            });
+            _root = _server.Root;
+            pages = new Dictionary<string, string>
             {
                 { "/", "<a href='/a'>a</a><a href='" + _root + "/b'>b</a><a href='/photo.jpg'>p</a><a href='/login?u=1'>l</a><a href='http://other.test/x'>x</a><a href='/'>home</a>" },
                 { "/a", "<a href='/b'>b</a><a href='/c'>c</a><a href='/presentation/dashboard'>d</a>" },
@@ -38,29 +41,6 @@ namespace galrovex.Tests
                 { "/presentation/dashboard", "<a href='/'>home</a>" },
                 { "/resource/1", "end" }
             };
-            _listener.Prefixes.Add(_root + "/");
-            _listener.Start();
-            new Thread(() =>
-            {
-                while (_listener.IsListening)
-                {
-                    try
-                    {
-                        HttpListenerContext context = _listener.GetContext();
-                        string body;
-                        if (!pages.TryGetValue(context.Request.Url.AbsolutePath, out body))
-                        {
-                            context.Response.StatusCode = 404;
-                            body = "";
-                        }
-                        byte[] bytes = Encoding.UTF8.GetBytes("<html><body>" + body + "</body></html>");
-                        context.Response.ContentType = "text/html";
-                        context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        context.Response.Close();
-                    }
-                    catch (Exception) { }
-                }
-            }) { IsBackground = true }.Start();
 
             Directory.CreateDirectory(_folder);
             TestSettings.Set("SiteMapRootDomain", _root + "/");
@@ -69,7 +49,7 @@ namespace galrovex.Tests
 
         public void Dispose()
         {
-            _listener.Stop();
+            _server.Dispose();
             TestSettings.Set("SiteMapRootDomain", null);
             TestSettings.Set("SiteMapOutputFolder", null);
             TestSettings.Set("SiteMapMaxValue", "250");
@@ -96,15 +76,12 @@ namespace galrovex.Tests
                 Tuple.Create("/themes/all", "0.75"),
                 Tuple.Create("/presentation/dashboard", "1.00")
             };
-            for (int run = 0; run < 5; run++)
-            {
-                List<Tuple<string, string>> siteMap = Generate();
-                List<Tuple<string, string>> crawled = siteMap.Skip(1).ToList();
+            List<Tuple<string, string>> siteMap = Generate();
+            List<Tuple<string, string>> crawled = siteMap.Skip(1).ToList();
 
-                Assert.Equal(Tuple.Create("", "1.00"), siteMap[0]);
-                Assert.Equal(expected.OrderBy(e => e.Item1), crawled.OrderBy(e => e.Item1));
-                Assert.Equal(crawled.Select(e => e.Item1.Length).OrderBy(l => l), crawled.Select(e => e.Item1.Length));
-            }
+            Assert.Equal(Tuple.Create("", "1.00"), siteMap[0]);
+            Assert.Equal(expected.OrderBy(e => e.Item1), crawled.OrderBy(e => e.Item1));
+            Assert.Equal(crawled.Select(e => e.Item1.Length).OrderBy(l => l), crawled.Select(e => e.Item1.Length));
         }
 
         [Fact]

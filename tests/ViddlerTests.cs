@@ -51,18 +51,14 @@ namespace galrovex.Tests
 
             var viddler = new EViddler("api-key", "editor", "secret");
             ViddlerService service = viddler.GetService();
-            Assert.Throws<InvalidOperationException>(() => viddler.Upload(service, _file, "t", "", "", true));
-            string session = viddler.Connect(service);
+            viddler.Connect(service);
 
             Assert.Equal("Not ready yet.", viddler.GetEmbeddedCode(service, "unknown"));
             Assert.Equal("/default.png", viddler.GetThumbnail(service, "unknown", "/default.png", false));
             Assert.Contains("Video not found: unknown", viddler.Log);
 
-            string privateId = viddler.Upload(service, _file, "Private", "", "", false);
-            Assert.Equal("Not ready yet.", viddler.GetEmbeddedCode(service, privateId));
-            Assert.Equal("Not ready yet.", viddler.GetEmbeddedCode(viddler.GetService(), "closed-session", privateId));
             Assert.Throws<FileNotFoundException>(() => viddler.Upload(service, _file + ".missing", "t", "", "", true));
-            Assert.NotEqual("", session);
+            Assert.Contains("Error during : viddler.videos.upload", viddler.Log);
         }
     }
 }

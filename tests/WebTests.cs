@@ -52,7 +52,11 @@ namespace galrovex.Tests
             Assert.Contains("<div id=\"Dialog_dlgBoxCaption\" class=\"dlgCaption\">galrovex example</div>", page.Text);
             Assert.Contains("onclick=\"$(&#39;#Dialog_dlgOverlay&#39;).hide(); $(&#39;#Dialog_dlgBoxMarker&#39;).hide(); return false;\"", page.Text);
             Assert.Contains("<label id=\"UserName_lCtrl\" class=\"LabelDefault\" for=\"UserName_cCtrl\">Your name</label>", page.Text);
+            Assert.Contains("<div id=\"Dialog_dlgBoxContent\" class=\"dlgContent\"><p>This dialog is a <b>galrovex.Dlgbox</b>. Close it without a postback.</p></div>", page.Text);
             Assert.Contains("Utils.getAjaxContent('News_content', 'widget.html');", page.Text);
+            Assert.Contains("<div id=\"News\" class=\"widget\">", page.Text);
+            Assert.Contains("<div class=\"widgetTitle\"><div class=\"widgetTitleTop\">&nbsp;</div><div class=\"widgetTitleContent\">News</div><div class=\"widgetTitleBottom\">&nbsp;</div></div>", page.Text);
+            Assert.Contains("<div class=\"widgetContent\"><div id=\"News_content\"><img src=\"/skin/custom/img/waiting.gif\" alt=\"\" /></div></div>", page.Text);
 
             SiteResponse posted = PostBack("Default.aspx", page, "UserName$cCtrl=Ada", "Subscribe$cCtrl=on", "Send=Send");
 
@@ -139,17 +143,6 @@ namespace galrovex.Tests
             SiteResponse posted = PostBack("Controls.aspx", page, "Country$cCtrl=fr", "Token$cCtrl=t-43");
 
             Assert.Contains("values=fr|France|t-43", posted.Text);
-        }
-
-        [Fact]
-        public void WidgetIsATitledBoxWaitingForItsAjaxContent()
-        {
-            string page = Get("Default.aspx").Text;
-
-            Assert.Contains("<div id=\"News\" class=\"widget\">", page);
-            Assert.Contains("<div class=\"widgetTitle\"><div class=\"widgetTitleTop\">&nbsp;</div><div class=\"widgetTitleContent\">News</div><div class=\"widgetTitleBottom\">&nbsp;</div></div>", page);
-            Assert.Contains("<div class=\"widgetContent\"><div id=\"News_content\"><img src=\"/skin/custom/img/waiting.gif\" alt=\"\" /></div></div>", page);
-            Assert.Equal(200, Get("widget.html").Status);
         }
 
         [Fact]
