@@ -285,7 +285,7 @@ namespace galrovex
                                     }
                                 }
 
-                                if (new Uri(globalPath).GetLeftPart(UriPartial.Authority).TrimEnd('/') != CfgVar.SITEMAP_ROOT_DOMAIN.TrimEnd('/'))
+                                if (new Uri(globalPath).GetLeftPart(UriPartial.Authority) != CfgVar.SITEMAP_ROOT_DOMAIN.TrimEnd('/'))
                                     canAdd = false;
 
                                 if (canAdd && !string.IsNullOrEmpty(globalPath))
