@@ -119,8 +119,8 @@ namespace galrovex.Tests
                 Assert.DoesNotContain("Stamped", pdf.GetPage(2).Text);
             }
 
-            // A missing template gives the path all the same, and nothing is written.
-            Assert.Equal(_dir + "none.pdf", DocumentPDF.RewritePdf(_dir + "missing.pdf", _dir, "none.pdf", new List<Tuple<string, int, int, int>>()));
+            // A missing template gives no path, and nothing is written.
+            Assert.Equal("", DocumentPDF.RewritePdf(_dir + "missing.pdf", _dir, "none.pdf", new List<Tuple<string, int, int, int>>()));
             Assert.False(File.Exists(_dir + "none.pdf"));
         }
 
@@ -165,6 +165,8 @@ namespace galrovex.Tests
                 Assert.True(words.Last().BoundingBox.Top < words.First().BoundingBox.Bottom);
                 Assert.Equal(new[] { 0, 0.5, 0 }, Rgb(words[0]));
                 Assert.Equal(new double[] { 0, 0, 0 }, Rgb(Find(pdf.GetPage(1), "Plain")));
+                // Each column closes its own text block; none is opened inside another.
+                Assert.DoesNotContain("BTBT", string.Concat(pdf.GetPage(1).Operations.Select(o => o.Operator).Where(o => o == "BT" || o == "ET")));
             }
         }
 

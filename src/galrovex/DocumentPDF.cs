@@ -134,6 +134,8 @@ namespace galrovex
             }
             catch (Exception)
             {
+                // Nothing usable was written, so no path is returned.
+                outputPathFile = "";
             }
 
             return outputPathFile;
@@ -178,7 +180,8 @@ namespace galrovex
                     // ColumnText formatting (e.g. setting multi line row content width/strentch)
                     ColumnText ct = new ColumnText(content);
 
-                    content.BeginText();
+                    // A column lays out its own text blocks, so one is opened here only for lines.
+                    if (!wrap) content.BeginText();
 
                     foreach (dynamic param in parameters)
                     {
@@ -280,7 +283,7 @@ namespace galrovex
                         }
                     }
 
-                    content.EndText();
+                    if (!wrap) content.EndText();
 
                     // close the stamper
                     pdfStamper.Close();

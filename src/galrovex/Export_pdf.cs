@@ -216,6 +216,8 @@ namespace galrovex
                         if (iStream != null) iStream.Close();
                         page.Response.End();
                     }
+                // The file is sent whole, so the page's own output is not appended to it.
+                page.Response.SuppressContent = true;
                 return;
             }
             catch (Exception ex)

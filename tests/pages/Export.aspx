@@ -12,4 +12,4 @@
             new[] { "<h1>White title</h1><p>First &amp; block</p>", "<h2>Second block</h2><ul><li>Item one</li></ul>" },
             new float[,] { { 50, 700, 350, 830 }, { 50, 400, 350, 650 } }, new string[,] { { "FF", "FF", "FF" }, { "00", "80", "00" } });
     }
-</script>
+</script><p>Export page</p>
