@@ -15,46 +15,54 @@ namespace galrovex
     {
         public static (R json, HttpStatusCode status) HttpClientPost<T, R>(string Token, T Payload, string Url)
         {
-            HttpClient client = new HttpClient();
-            //Important to support TLS 1.2
-            ServicePointManager.Expect100Continue = true;
-            // This is a process-wide setting that affects every later connection in the app
-            // domain, not only this client.
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-            client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", Token);
-
-            var content = new StringContent(JsonConvert.SerializeObject(Payload), Encoding.UTF8, "application/json");
-            // .Result blocks the thread; network errors come out wrapped in AggregateException.
-            var result = client.PostAsync(Url, content).Result;
-            var task = result.Content;
-            R output = default(R);
-            // Only 200 gets deserialised; any other status, 201 or 204 included, returns
-            // default(R) together with that status.
-            if (result.StatusCode == HttpStatusCode.OK)
+            using (HttpClient client = new HttpClient())
             {
-                // A null or empty body also gives default(R).
-                output = JsonConvert.DeserializeObject<R>(task.ReadAsStringAsync().Result);
+                //Important to support TLS 1.2
+                ServicePointManager.Expect100Continue = true;
+                // This is a process-wide setting that affects every later connection in the app
+                // domain, not only this client.
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+                client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", Token);
+
+                var content = new StringContent(JsonConvert.SerializeObject(Payload), Encoding.UTF8, "application/json");
+                // .Result blocks the thread; network errors come out wrapped in AggregateException.
+                using (var result = client.PostAsync(Url, content).Result)
+                {
+                    var task = result.Content;
+                    R output = default(R);
+                    // Only 200 gets deserialised; any other status, 201 or 204 included, returns
+                    // default(R) together with that status.
+                    if (result.StatusCode == HttpStatusCode.OK)
+                    {
+                        // A null or empty body also gives default(R).
+                        output = JsonConvert.DeserializeObject<R>(task.ReadAsStringAsync().Result);
+                    }
+                    return (output, result.StatusCode);
+                }
             }
-            return (output, result.StatusCode);
         }
 
         public static (R json, HttpStatusCode status) HttpClientGet<R>(string Token, string Url)
         {
-            HttpClient client = new HttpClient();
-            //Important to support TLS 1.2
-            ServicePointManager.Expect100Continue = true;
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-            client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", Token);
-
-            // Same handling as the POST: the body is read only on 200.
-            var result = client.GetAsync(Url).Result;
-            var task = result.Content;
-            R output = default(R);
-            if (result.StatusCode == HttpStatusCode.OK)
+            using (HttpClient client = new HttpClient())
             {
-                output = JsonConvert.DeserializeObject<R>(task.ReadAsStringAsync().Result);
+                //Important to support TLS 1.2
+                ServicePointManager.Expect100Continue = true;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+                client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", Token);
+
+                // Same handling as the POST: the body is read only on 200.
+                using (var result = client.GetAsync(Url).Result)
+                {
+                    var task = result.Content;
+                    R output = default(R);
+                    if (result.StatusCode == HttpStatusCode.OK)
+                    {
+                        output = JsonConvert.DeserializeObject<R>(task.ReadAsStringAsync().Result);
+                    }
+                    return (output, result.StatusCode);
+                }
             }
-            return (output, result.StatusCode);
         }
 
     }
