@@ -15,7 +15,7 @@ namespace galrovex.Tests
 
         /// <summary>
         /// A small site on 127.0.0.1: pages linked in a chain and across, with root-relative and
-        /// absolute links, an image, an excluded pattern and another domain.
+        /// absolute links, an image, an excluded pattern and other domains, one without a scheme.
         /// </summary>
         public SiteMapTests()
         {
@@ -35,7 +35,7 @@ namespace galrovex.Tests
             {
                 { "/", "<a href='/a'>a</a><a href='" + _root + "/b'>b</a><a href='/photo.jpg'>p</a><a href='/login?u=1'>l</a><a href='http://other.test/x'>x</a><a href='/'>home</a>" },
                 { "/a", "<a href='/b'>b</a><a href='/c'>c</a><a href='/presentation/dashboard'>d</a>" },
-                { "/b", "<a href='/themes/all'>t</a><a href='/c'>c</a>" },
+                { "/b", "<a href='www.other.test/y'>w</a><a href='/themes/all'>t</a><a href='/c'>c</a>" },
                 { "/c", "<a href='/resource/1'>r</a><a href='/a'>a</a>" },
                 { "/themes/all", "<a href='/resource/1'>r</a>" },
                 { "/presentation/dashboard", "<a href='/'>home</a>" },

@@ -265,8 +265,9 @@ namespace galrovex
                             if (attValue.StartsWith("/") && attValue.Length > 1)
                                 globalPath = RootUrl + attValue;
 
+                            // A "www" link has no scheme, so it takes RootUrl's.
                             if (attValue.StartsWith("http") || attValue.StartsWith("www"))
-                                globalPath = attValue;
+                                globalPath = attValue.StartsWith("www") ? new Uri(RootUrl).Scheme + Uri.SchemeDelimiter + attValue : attValue;
 
                             if (!string.IsNullOrEmpty(globalPath))
                             {
