@@ -1,7 +1,7 @@
 /*
  * Reads the first attribute of a given type from an enum member by reflection. ToName returns the
  * DescriptionAttribute text or the member name, and ToList pairs every value of an enum type with
- * its description.
+ * that text.
  */
 using System;
 using System.Collections.Generic;
@@ -43,9 +43,9 @@ namespace galrovex
         {
             if (!typeof(TEnum).IsEnum)
                 throw new InvalidOperationException();
-            // Every member needs a DescriptionAttribute, or Description is read from null and
-            // throws. Two names sharing one value make ToDictionary throw on the duplicate key.
-            return ((TEnum[])Enum.GetValues(typeof(TEnum))).ToDictionary(k => k, v => ((Enum)(object)v).GetAttribute<DescriptionAttribute>().Description).ToList();
+            // A member without a DescriptionAttribute gives its name, as in ToName. Two names
+            // sharing one value give one entry.
+            return ((TEnum[])Enum.GetValues(typeof(TEnum))).Distinct().ToDictionary(k => k, v => ((Enum)(object)v).ToName()).ToList();
         }
     }
     

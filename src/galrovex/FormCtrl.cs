@@ -102,8 +102,8 @@ namespace galrovex
             Control cCtrl = this.FindControl("cCtrl");
             Control lCtrl = this.FindControl("lCtrl");
             // The script names cCtrl and cCtrlAC by ClientID. cCtrlAC is only created for textbox
-            // and textarea types, so Autocompleter on any other type makes acCtrl null here.
-            if (_oElt.Autocompleter == true)
+            // and textarea types, so Autocompleter on any other type registers no script.
+            if (_oElt.Autocompleter == true && this.FindControl("cCtrlAC") != null)
             {
                 Control acCtrl = this.FindControl("cCtrlAC");
                 string script;
@@ -351,12 +351,12 @@ namespace galrovex
                     else
                         oDropdown.DataTextField = _oElt.DataSource.Tables[1].Columns[1].ColumnName;
                     oDropdown.DataBind();
+                    // The blank first item is added again, because DataBind replaces the items.
+                    if (_oElt.StartWithEmptyLine == true) oDropdown.Items.Insert(0, new ListItem("", ""));
                 }
                 catch (Exception e)
                 {
                 }
-                // The blank first item is added again, because DataBind replaces the items.
-                if (_oElt.StartWithEmptyLine == true) oDropdown.Items.Insert(0, new ListItem("", ""));
             }
         }
         protected string GetValue()
