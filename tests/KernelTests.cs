@@ -55,6 +55,34 @@ namespace galrovex.Tests
         }
 
         [Fact]
+        public void EachSettingReadsItsOwnKeyAndSecretsHaveNoDefault()
+        {
+            try
+            {
+                Assert.Null(CfgVar.JWT_APPLICATION_SECRET);
+                Assert.Null(CfgVar.ENC_TWITTER_PASSWORD_PHRASE);
+
+                TestSettings.Set("ActivationEmail", "member.xml");
+                TestSettings.Set("PROFILS_ID_LIST", "ADM");
+                TestSettings.Set("SPOCKnowledgeIllustrationT1Width", "160");
+                TestSettings.Set("BadgeIllustrationT1Width", "64");
+                Assert.Equal("member.xml", CfgVar.ACTIVATION_EMAIL);
+                Assert.Equal("activation_email_admin.xml", CfgVar.ACTIVATION_EMAIL_ADMIN_REQUEST);
+                Assert.Equal("ADM", CfgVar.PROFILS_ID_LIST_LEARN);
+                Assert.Equal("ADS,ECR,LMM", CfgVar.PROFILS_ID_LIST_SHARE);
+                Assert.Equal(new[] { 160, 120 }, new[] { CfgVar.SPOC_KNOWLEDGE_ILLUSTRATION_T1_WIDTH, CfgVar.SPOC_KNOWLEDGE_ILLUSTRATION_T1_HEIGHT });
+                Assert.Equal(new[] { 64, 120 }, new[] { CfgVar.BADGE_ILLUSTRATION_T1_WIDTH, CfgVar.BADGE_ILLUSTRATION_T1_HEIGHT });
+            }
+            finally
+            {
+                TestSettings.Set("ActivationEmail", null);
+                TestSettings.Set("PROFILS_ID_LIST", null);
+                TestSettings.Set("SPOCKnowledgeIllustrationT1Width", null);
+                TestSettings.Set("BadgeIllustrationT1Width", null);
+            }
+        }
+
+        [Fact]
         public void LanguagesComeFromTheSiteConfigFileAndStorageFromTheFilerPath()
         {
             XmlNodeList languages = CfgUtils.GetLanguages();

@@ -628,7 +628,7 @@ public class CfgVar
 
     public static string ACTIVATION_EMAIL_ADMIN_REQUEST
     {
-        get { return GetSettingValue_string("ActivationEmail", "activation_email_admin.xml"); }
+        get { return GetSettingValue_string("ActivationEmailAdminRequest", "activation_email_admin.xml"); }
     }
 
     public static string CONVENTION_SIGNATURE
@@ -1264,7 +1264,7 @@ public class CfgVar
     {
         get
         {
-            return GetSettingValue_string("PROFILS_ID_LIST", "ADS,ECR,LMM");
+            return GetSettingValue_string("PROFILS_ID_LIST_SHARE", "ADS,ECR,LMM");
         }
     }
 
@@ -1483,7 +1483,8 @@ public class CfgVar
 
     public static string ENC_TWITTER_PASSWORD_PHRASE
     {
-        get { return GetSettingValue_string("EncryptionTwitterPasswordPhrase", "password phrase"); }
+        // A secret has no default: it comes from the settings alone, or is null.
+        get { return GetSettingValue_string("EncryptionTwitterPasswordPhrase", null); }
     }
 
     public static string SPOC_VALIDATION_NEXT_BTN
@@ -2088,12 +2089,12 @@ public class CfgVar
     /// </summary>
     public static int SPOC_KNOWLEDGE_ILLUSTRATION_T1_WIDTH
     {
-        get { return GetSettingValue_int("SPOCKnowledgeIllustrationT1Height", 120); }
+        get { return GetSettingValue_int("SPOCKnowledgeIllustrationT1Width", 120); }
     }
 
     public static int SPOC_KNOWLEDGE_ILLUSTRATION_T1_HEIGHT
     {
-        get { return GetSettingValue_int("SPOCKnowledgeIllustrationT1Width", 120); }
+        get { return GetSettingValue_int("SPOCKnowledgeIllustrationT1Height", 120); }
     }
     
     /// <summary>
@@ -2101,12 +2102,12 @@ public class CfgVar
     /// </summary>
     public static int BADGE_ILLUSTRATION_T1_WIDTH
     {
-        get { return GetSettingValue_int("BadgeIllustrationT1Height", 120); }
+        get { return GetSettingValue_int("BadgeIllustrationT1Width", 120); }
     }
 
     public static int BADGE_ILLUSTRATION_T1_HEIGHT
     {
-        get { return GetSettingValue_int("BadgeIllustrationT1Width", 120); }
+        get { return GetSettingValue_int("BadgeIllustrationT1Height", 120); }
     }
 
     /// <summary>
@@ -2786,7 +2787,8 @@ public class CfgVar
     #region JWT
     public static string JWT_APPLICATION_SECRET
     {
-        get { return GetSettingValue_string("JWT_APPLICATION_SECRET", "<JWT_APPLICATION_SECRET>"); }
+        // A secret has no default: it comes from the settings alone, or is null.
+        get { return GetSettingValue_string("JWT_APPLICATION_SECRET", null); }
     }
 
     public static string JWT_APPLICATION_ISSUER

@@ -517,7 +517,7 @@ namespace kernel
         public const string PMDocument_Code_PERSONNAL = "PMDocument_Code_Personnal_";
 
         // Idea status
-        public const string IdeaStatus_COMPLETED = "PMDocument_Code_SIGNATURE_SHEET_SPOC_SESSION_SECTION_";
+        public const string IdeaStatus_COMPLETED = "COMPLETED";
 
         // CacheManager
         public const string CacheManager_GetCategoryTree = "CachedGetCategoryTree_{0}_{1}_{2}";
@@ -609,7 +609,7 @@ namespace kernel
 
 
         // TraceLog Verb
-        public const string TraceLog_Verb_Viewed = "scorm";
+        public const string TraceLog_Verb_Viewed = "viewed";
         /// <summary>
         /// Verbs are camelCase or lowercase single words, such as "sentToLearn", and each must be
         /// written with the same casing wherever it is compared.
