@@ -103,9 +103,9 @@ namespace galrovex
             Control lCtrl = this.FindControl("lCtrl");
             // The script names cCtrl and cCtrlAC by ClientID. cCtrlAC is only created for textbox
             // and textarea types, so Autocompleter on any other type registers no script.
-            if (_oElt.Autocompleter == true && this.FindControl("cCtrlAC") != null)
+            Control acCtrl = this.FindControl("cCtrlAC");
+            if (_oElt.Autocompleter == true && acCtrl != null)
             {
-                Control acCtrl = this.FindControl("cCtrlAC");
                 string script;
                 // With ACNamedVar the instance is assigned to a page-wide variable, so two such
                 // fields on one page overwrite each other's oAutocompleter.

@@ -265,9 +265,12 @@ namespace galrovex
                             if (attValue.StartsWith("/") && attValue.Length > 1)
                                 globalPath = RootUrl + attValue;
 
+                            if (attValue.StartsWith("http"))
+                                globalPath = attValue;
+
                             // A "www" link has no scheme, so it takes RootUrl's.
-                            if (attValue.StartsWith("http") || attValue.StartsWith("www"))
-                                globalPath = attValue.StartsWith("www") ? new Uri(RootUrl).Scheme + Uri.SchemeDelimiter + attValue : attValue;
+                            if (attValue.StartsWith("www"))
+                                globalPath = new Uri(RootUrl).Scheme + Uri.SchemeDelimiter + attValue;
 
                             if (!string.IsNullOrEmpty(globalPath))
                             {
