@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading.Tasks;
 using System.Xml.Serialization;
 
 namespace galrovex
@@ -239,7 +238,7 @@ namespace galrovex
         {
             BufferList = new List<HREFLink>();
 
-            List<string> excludedExtentuions = GenerateStringListFromString(CfgVar.SITEMAP_EXCLUDED_EXTENTIONS);
+            List<string> excludedExtensions = GenerateStringListFromString(CfgVar.SITEMAP_EXCLUDED_EXTENTIONS);
             List<string> excludedPaterns = GenerateStringListFromString(CfgVar.SITEMAP_EXCLUDED_PATERNS);
             foreach (HREFLink linkNext in LinkList)
             {
@@ -247,8 +246,7 @@ namespace galrovex
                 {
                     HtmlWeb web = new HtmlWeb();
 
-                    var doc = new HtmlDocument();
-                    doc = web.Load(linkNext.link);
+                    var doc = web.Load(linkNext.link);
 
                     if (doc != null && doc.DocumentNode.SelectNodes("//a[@href]") != null)
                     {
@@ -277,7 +275,7 @@ namespace galrovex
                                 // Path.GetExtension on the absolute URI returns values such as
                                 // ".pdf" with the leading dot, so the configured extensions must
                                 // include the dot to match.
-                                if (!string.IsNullOrEmpty(globalPath) && excludedExtentuions.Contains(Path.GetExtension(new Uri(globalPath).AbsoluteUri).ToLower()))
+                                if (!string.IsNullOrEmpty(globalPath) && excludedExtensions.Contains(Path.GetExtension(new Uri(globalPath).AbsoluteUri).ToLower()))
                                     canAdd = false;
 
                                 if (!string.IsNullOrEmpty(globalPath))
