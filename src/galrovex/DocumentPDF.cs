@@ -203,10 +203,10 @@ namespace galrovex
 
                         int.TryParse(param.GetType().GetProperty("green")?.GetValue(param, null).ToString(), out g);
 
-                        // The default is 1, which is iText's centre alignment. It only changes
-                        // when the object has an alignementPosition property, and a value that
-                        // fails to parse becomes 0 (left).
-                        alignement = 1;
+                        // The default is centred. It only changes when the object has an
+                        // alignementPosition property, and a value that fails to parse becomes 0
+                        // (left).
+                        alignement = Element.ALIGN_CENTER;
 
                         if (param.GetType().GetProperty("alignementPosition") != null)
                         {

@@ -139,10 +139,8 @@ namespace galrovex
                 // own colour gets the previous one.
                 oStyles.LoadTagStyle("body", "color", fColor);
 
-                Paragraph phrase = new Paragraph();
                 // (x1,y1) and (x2,y2) are opposite corners in points, measured from the
                 // bottom-left of the page.
-                Rectangle rect = new Rectangle(x1, y1, x2, y2);
                 ColumnText ct = new ColumnText(cb);
                 ct.SetSimpleColumn(x1, y1, x2, y2);
 
@@ -244,10 +242,7 @@ namespace galrovex
         public static void WriteText(PdfContentByte cb, string texte, float dx, float dy)
         {
             cb.BeginText();
-            //		0    gauche
-            //		1    centré
-            //		2    droite
-            cb.ShowTextAligned(1, texte, dx, dy, 0);
+            cb.ShowTextAligned(Element.ALIGN_CENTER, texte, dx, dy, 0);
             cb.EndText();
         }
         #endregion

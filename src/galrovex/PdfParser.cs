@@ -159,7 +159,7 @@ namespace galrovex
         {
             // The temp file is the original path with the timestamp inserted before ".pdf". The
             // path must contain ".pdf" or the temp path equals the source path.
-            String temPDFURI = FilePath.Replace(".pdf", Utils.GenerateTimeStamp() + ".pdf");
+            String tempPdfPath = FilePath.Replace(".pdf", Utils.GenerateTimeStamp() + ".pdf");
 
             // The Base64 input is expected as a data URL; only the part after the first comma is
             // decoded, and input with no comma throws.
@@ -169,12 +169,11 @@ namespace galrovex
             {
                 using (Stream imageStream = new MemoryStream(bytes))
                 {
-                    using (Stream outputStream = new FileStream(temPDFURI, FileMode.Create, FileAccess.Write, FileShare.None))
+                    using (Stream outputStream = new FileStream(tempPdfPath, FileMode.Create, FileAccess.Write, FileShare.None))
                     {
                         PdfReader reader = new PdfReader(inputStream);
                         PdfStamper stamper = new PdfStamper(reader, outputStream);
                         PdfContentByte pdfContentByte = stamper.GetOverContent(reader.NumberOfPages);
-                        byte[] bytes1 = Convert.FromBase64String(Base64Image.Split(',')[1]);
                         iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(imageStream);
                         // The image is fixed at 70x70 points. It is centred horizontally on the
                         // placeholder and vertically on its bottom edge: the placeholder's x
@@ -186,7 +185,7 @@ namespace galrovex
 
                         // The stamper is closed before the swap so the temp file is complete. The
                         // temp file then replaces the original in place.
-                        File.Replace(temPDFURI, FilePath, null);
+                        File.Replace(tempPdfPath, FilePath, null);
 
 
 
@@ -201,30 +200,30 @@ namespace galrovex
         /// </summary>
         public static void replacePlaceHolderWithText(string FilePath, RectAndText position, string Text, int fontSize = 8)
         {
-            String temPDFURI = FilePath.Replace(".pdf", Utils.GenerateTimeStamp() + ".pdf");
+            String tempPdfPath = FilePath.Replace(".pdf", Utils.GenerateTimeStamp() + ".pdf");
 
             using (Stream inputStream = new FileStream(FilePath, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
-                using (Stream outputStream = new FileStream(temPDFURI, FileMode.Create, FileAccess.Write, FileShare.None))
+                using (Stream outputStream = new FileStream(tempPdfPath, FileMode.Create, FileAccess.Write, FileShare.None))
                 {
 
 
                     PdfReader reader = new PdfReader(inputStream);
                     PdfStamper stamper = new PdfStamper(reader, outputStream);
                     PdfContentByte pdfContentByte = stamper.GetOverContent(reader.NumberOfPages);
-                    var helpBase = BaseFont.CreateFont("Helvetica", BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
+                    var baseFont = BaseFont.CreateFont("Helvetica", BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
                     pdfContentByte.SetColorFill(BaseColor.Black);
-                    pdfContentByte.SetFontAndSize(helpBase, fontSize);
+                    pdfContentByte.SetFontAndSize(baseFont, fontSize);
                     pdfContentByte.BeginText();
                     if(position != null)
-                    pdfContentByte.ShowTextAligned(1,Text, position.Rect.Right - position.Rect.Width / 2, position.Rect.Bottom, 0);
+                    pdfContentByte.ShowTextAligned(Element.ALIGN_CENTER, Text, position.Rect.Right - position.Rect.Width / 2, position.Rect.Bottom, 0);
 
 
 
                     pdfContentByte.EndText();
                     stamper.Close();
 
-                    File.Replace(temPDFURI, FilePath, null);
+                    File.Replace(tempPdfPath, FilePath, null);
 
 
 
