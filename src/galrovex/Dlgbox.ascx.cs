@@ -87,12 +87,12 @@ namespace galrovex
             // The box is offset by half its size in both directions so it centres on the marker
             // point; with the defaults of 400 by 200 this gives margin-left:-200px and top:-100px.
             // Odd sizes lose the half pixel through integer division.
-            string width  = "width:"  + _nWidth.ToString()  + "px; height:" +
+            string style  = "width:"  + _nWidth.ToString()  + "px; height:" +
                             _nHeight.ToString() + "px; margin-left:-" + 
                             (_nWidth/2).ToString()  + "px; top:-" + 
                             (_nHeight/2).ToString() + "px;";     
 
-            dlgBox.Attributes.Add("style", width);
+            dlgBox.Attributes.Add("style", style);
 
             dlgBoxCaption.Attributes.Add("class", "dlgCaption");
             dlgBoxContent.Attributes.Add("class", "dlgContent");

@@ -15,9 +15,6 @@ using Viddler.Data;
 
 namespace galrovex
 {
-    using System.Runtime.Caching;
-    using Viddler;
-
     public class EViddler
     {
         protected string _sAPIKey;
@@ -138,14 +135,14 @@ namespace galrovex
             string pDescription,
             bool pPublic)
         {
-            string empty = string.Empty;
+            string videoId = string.Empty;
             Video video = pViddler.Videos.Upload(pTitle, pTags, pDescription, pPublic, pFileName, true);
             if (video != null)
             {
-                empty = video.Id;
+                videoId = video.Id;
             }
 
-            return empty;
+            return videoId;
         }
 
         public string GetEmbeddedCode(ViddlerService pViddler, string pVideoId)
@@ -222,8 +219,8 @@ namespace galrovex
         {
             // The int cast truncates the percentage toward zero; for example, 1000 of 3000 bytes
             // gives 33.
-            int num = (int)(100.0 * (double)e.BytesSent / (double)e.TotalBytes);
-            _sLog = _sLog + "..." + num + "% uploaded\n";
+            int percent = (int)(100.0 * e.BytesSent / e.TotalBytes);
+            _sLog = _sLog + "..." + percent + "% uploaded\n";
         }
 
         private void viddlerService_Error(object sender, ViddlerRequestErrorEventArgs e)

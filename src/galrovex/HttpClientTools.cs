@@ -28,14 +28,14 @@ namespace galrovex
                 // .Result blocks the thread; network errors come out wrapped in AggregateException.
                 using (var result = client.PostAsync(Url, content).Result)
                 {
-                    var task = result.Content;
+                    var responseContent = result.Content;
                     R output = default(R);
                     // Only 200 gets deserialised; any other status, 201 or 204 included, returns
                     // default(R) together with that status.
                     if (result.StatusCode == HttpStatusCode.OK)
                     {
                         // A null or empty body also gives default(R).
-                        output = JsonConvert.DeserializeObject<R>(task.ReadAsStringAsync().Result);
+                        output = JsonConvert.DeserializeObject<R>(responseContent.ReadAsStringAsync().Result);
                     }
                     return (output, result.StatusCode);
                 }
@@ -54,11 +54,11 @@ namespace galrovex
                 // Same handling as the POST: the body is read only on 200.
                 using (var result = client.GetAsync(Url).Result)
                 {
-                    var task = result.Content;
+                    var responseContent = result.Content;
                     R output = default(R);
                     if (result.StatusCode == HttpStatusCode.OK)
                     {
-                        output = JsonConvert.DeserializeObject<R>(task.ReadAsStringAsync().Result);
+                        output = JsonConvert.DeserializeObject<R>(responseContent.ReadAsStringAsync().Result);
                     }
                     return (output, result.StatusCode);
                 }
