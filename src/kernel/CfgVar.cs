@@ -2865,8 +2865,8 @@ public class CfgVar
 
     public static string GTMId
     {
-        // This is the only getter in the class that passes null as its default, so for a missing
-        // key the result is whatever galrovex.Utils.Nvl returns for two nulls.
+        // Like the secrets, this passes null as its default, so for a missing key the result is
+        // whatever galrovex.Utils.Nvl returns for two nulls.
         get { return GetSettingValue_string("GTMId", null); }
     }
 }
