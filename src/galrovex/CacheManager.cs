@@ -172,7 +172,7 @@ namespace galrovex
             // false instead of an exception.
             if (returnValue == null)
             {
-                return (T)default(T);
+                return default(T);
             }
 
             return (T)Convert.ChangeType(returnValue, typeof(T));
