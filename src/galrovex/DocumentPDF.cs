@@ -215,15 +215,16 @@ namespace galrovex
 
                         // Helvetica is used when no font name is given.
                         fonttype = string.IsNullOrWhiteSpace(fonttype) ? "Helvetica" : fonttype;
-                        
+
+                        // Each entry is drawn in its own colour, black when it gives none.
+                        content.SetRgbColorFill(r, g, b);
+
                         if (!wrap)
                         {
                             BaseFont baseFont = BaseFont.CreateFont(fonttype, BaseFont.CP1252, false);
 
                             content.SetFontAndSize(baseFont, size);
 
-                            // Each entry is drawn in its own colour, black when it gives none.
-                            content.SetRgbColorFill(r, g, b);
                             //Default maxRowLength
                             if (maxRowLength == 0)
                             {
@@ -276,8 +277,6 @@ namespace galrovex
                             // height, with a leading of 20. Text that does not fit in this box is
                             // not drawn.
                             ct.SetSimpleColumn(new Phrase(new Chunk(value, FontFactory.GetFont(fonttype, size, Font.NORMAL))), x + 300, y, x, y - 150, 20, alignement);
-
-                            content.SetRgbColorFill(r, g, b);
 
                             ct.Go();
                         }
